@@ -64,8 +64,7 @@ namespace SpaceClaim.Api.V22.Examples
 
     /// <summary>
     /// Entries built from an ID and a text only give ribbon tabs, groups and labels their text. The
-    /// derived capsules carry the command behaviour. The Export entry uses a literal text instead
-    /// of a resource.
+    /// derived capsules carry the command behaviour, the Export command's among them.
     /// </summary>
     private readonly CommandCapsule[] capsules =
     {
@@ -90,7 +89,7 @@ namespace SpaceClaim.Api.V22.Examples
       new CommandCapsule("Sheet2D_v25r1.Dxf", Resources.DxfText),
       new CommandCapsule("Sheet2D_v25r1.Layer", Resources.LayerText),
       new CommandCapsule("Sheet2D_v25r1.Part", Resources.PartText),
-      new CommandCapsule("Sheet2D_v25r1.Export", "Export"),
+      new ExportCapsule(),
       new activationCapsule(),
       new CircularCornerCapsule(),
       new CircularCornerValidateCapsule(),
