@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SpaceClaim.Api.V22;
 using SpaceClaim.Api.V22.Examples;
@@ -26,10 +28,13 @@ namespace Sheet2D_v25r1.Tests
                 Window.ActiveWindow.Close();
         }
 
-        /// <summary>Closes the first form that opens while the action runs, after reading it.</summary>
-        public static T WithOpenForm<T>(System.Action action, System.Func<Form, T> read)
+        /// <summary>
+        /// Reads the first modal form that opens while the action runs, then closes it unless
+        /// read has closed it already. Null when none opened.
+        /// </summary>
+        public static T WithOpenForm<T>(System.Action action, System.Func<Form, T> read) where T : class
         {
-            T result = default(T);
+            T result = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -38,12 +43,25 @@ namespace Sheet2D_v25r1.Tests
                     return;
                 timer.Stop();
                 result = read(form);
-                form.Close();
+                if (form.Visible)
+                    form.Close();
             };
             timer.Start();
             action();
             timer.Dispose();
             return result;
+        }
+
+        /// <summary>The text of a message box, as Mono's Windows Forms keeps it.</summary>
+        public static string Message(Form messageBox)
+        {
+            var field = messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return (string)field.GetValue(messageBox);
+        }
+
+        public static IEnumerable<Control> AllControls(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
         }
     }
 }
