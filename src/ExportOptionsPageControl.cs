@@ -84,7 +84,6 @@ namespace SpaceClaim.Api.V22.Examples
             CB_calque_deplie.Text = Properties.Resources.CB_calque_deplieText;
             label2.Text = Properties.Resources.label2Text;
             comboBoxCutBendLength.Items.AddRange(new object[] {Resources.Ratio ,Resources.Length});
-            textBoxCutBendLength.Text = Resources.Length;
             labelTypeDimensionCutExtremity.Text = Resources.labelTypeDimensionCutExtremity;
             labelValue.Text = Resources.labelValue;
             groupBoxCutExtremity.Text = Resources.groupBoxCutExtremityText;

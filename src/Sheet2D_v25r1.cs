@@ -49,6 +49,13 @@ namespace SpaceClaim.Api.V22.Examples
 
       Application.AddSelectionHandler<ICylindricalBend>(new BendSelectionHandler());
       Application.AddSelectionHandler<ISheetMetalForm>(new FormSelectionHandler());
+
+      Application.AddPropertyDisplay(new AreaProperty());
+      Application.AddPropertyDisplay(new DiameterProperty());
+      Application.AddSheetMetalFormHandler(new StarFormHandler());
+      Application.AddSheetMetalFormHandler(new TemplateFormHandler());
+      Application.AddFileHandler(new ExportFileOpenHandler());
+      Application.AddFileHandler(new ExportFileSaveHandler());
     }
 
     static void Application_ContextMenuOpening(object sender, ContextMenuEventArgs e)

@@ -89,7 +89,7 @@ namespace Sheet2D_v25r1.Tests
 
             string offered = Host.WithOpenForm(() => Command.Execute(SaveAsDXFCapsule.CommandName), dialog =>
             {
-                var name = Host.AllControls(dialog).OfType<ComboBox>().First(c => c.Items.Count == 0);
+                var name = Host.FileNameBox(dialog);
                 string prefilled = name.Text;
                 name.Text = chosen;
                 Host.AllControls(dialog).OfType<Button>().Single(b => b.Text == "Save").PerformClick();

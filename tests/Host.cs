@@ -13,11 +13,17 @@ namespace Sheet2D_v25r1.Tests
     /// <summary>Does the host's part: loads the add-in and opens a window on a new document.</summary>
     static class Host
     {
+        static SpaceClaim.Api.V22.Examples.Sheet2D_v25r1 addIn;
+
+        /// <summary>The host loads the add-in once; each caller gets a new document.</summary>
         public static SpaceClaim.Api.V22.Examples.Sheet2D_v25r1 Load()
         {
-            var addIn = new SpaceClaim.Api.V22.Examples.Sheet2D_v25r1();
-            addIn.Connect();
-            addIn.Initialize();
+            if (addIn == null)
+            {
+                addIn = new SpaceClaim.Api.V22.Examples.Sheet2D_v25r1();
+                addIn.Connect();
+                addIn.Initialize();
+            }
             Document.Create();
             return addIn;
         }
@@ -57,6 +63,13 @@ namespace Sheet2D_v25r1.Tests
         {
             var field = messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             return (string)field.GetValue(messageBox);
+        }
+
+        /// <summary>The file name box of Mono's file dialog.</summary>
+        public static ComboBox FileNameBox(Form dialog)
+        {
+            return AllControls(dialog).OfType<ComboBox>()
+                .Single(c => c.GetType() == typeof(ComboBox) && !c.Items.Cast<object>().Any(i => i.ToString().Contains("(*.")));
         }
 
         public static IEnumerable<Control> AllControls(Control control)
