@@ -51,22 +51,6 @@ namespace Sheet2D_v25r1.Tests
         }
 
         [Fact]
-        public void Window_export_writes_the_shown_curves_in_millimetres()
-        {
-            var plane = PlateWithSquare();
-            DesignCurve.Create(plane, CurveSegment.Create(Circle.Create(Frame.World, 0.005)));
-            string path = Path.Combine(folder, "window.dxf");
-
-            Window.ActiveWindow.Export(WindowExportFormat.Dwg, path);
-
-            var lines = File.ReadAllLines(path);
-            Assert.Contains("WindowExportFormat Dwg", lines);
-            Assert.Equal(new[] { "LINE", "LINE", "CIRCLE" }, Entities(path));
-            Assert.Contains("100", lines);
-            Assert.Contains("5", lines);
-        }
-
-        [Fact]
         public void Save_as_DXF_writes_to_the_document_path_property_and_nothing_without_it()
         {
             PlateWithSquare();

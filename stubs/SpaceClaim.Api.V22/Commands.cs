@@ -128,8 +128,7 @@ namespace SpaceClaim.Api.V22
     public enum InteractionMode
     {
         Solid,
-        Sketch,
-        Section
+        Sketch
     }
 
     public class ToolGuideLayout
@@ -302,12 +301,6 @@ namespace SpaceClaim.Api.V22
                     page.OnSave(control);
                 return result;
             }
-        }
-
-        internal static void OpenContextMenu()
-        {
-            if (ContextMenuOpening != null)
-                ContextMenuOpening(null, new ContextMenuEventArgs { ContextMenu = new ContextMenu() });
         }
     }
 }
