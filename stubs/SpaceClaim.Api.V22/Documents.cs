@@ -184,10 +184,26 @@ namespace SpaceClaim.Api.V22
         void Delete();
     }
 
-    public class DesignCurve : DocObject, IDesignCurve
+    /// <summary>An object with a colour of its own; an empty one lets its layer's colour show.</summary>
+    public abstract class ColoredObject : DocObject
     {
         Color? color;
 
+        protected ColoredObject(DocObject parent) : base(parent) { }
+
+        public Color? GetColor(object context)
+        {
+            return color;
+        }
+
+        public void SetColor(object context, Color? color)
+        {
+            this.color = color;
+        }
+    }
+
+    public class DesignCurve : ColoredObject, IDesignCurve
+    {
         DesignCurve(IDesignCurveParent parent) : base((DocObject)parent) { }
 
         public IDesignCurve Master { get { return this; } }
@@ -198,23 +214,10 @@ namespace SpaceClaim.Api.V22
         {
             return new DesignCurve(parent) { Shape = shape };
         }
-
-        public Color? GetColor(object context)
-        {
-            return color;
-        }
-
-        /// <summary>An empty colour clears the curve's own colour, so its layer's shows.</summary>
-        public void SetColor(object context, Color? color)
-        {
-            this.color = color;
-        }
     }
 
-    public class DesignBody : DocObject
+    public class DesignBody : ColoredObject
     {
-        Color? color;
-
         DesignBody(Part parent) : base(parent) { }
 
         public string Name { get; private set; }
@@ -222,16 +225,6 @@ namespace SpaceClaim.Api.V22
         public static DesignBody Create(Part parent, string name)
         {
             return new DesignBody(parent) { Name = name };
-        }
-
-        public Color? GetColor(object context)
-        {
-            return color;
-        }
-
-        public void SetColor(object context, Color? color)
-        {
-            this.color = color;
         }
     }
 
