@@ -258,11 +258,8 @@ namespace SpaceClaim.Api.V22.Geometry
             {
                 // |w + t d|^2 = r^2, with d a unit vector.
                 double b = Vector.Dot(w, d), c = Vector.Dot(w, w) - circle.Radius * circle.Radius;
-                double discriminant = b * b - c;
-                if (discriminant < 0)
-                    discriminant = Math.Abs(discriminant) < 1e-16 ? 0 : double.NaN;
-                double root = Math.Sqrt(discriminant);
-                parameters = double.IsNaN(root) ? new double[0] : root == 0 ? new[] { -b } : new[] { -b - root, -b + root };
+                double discriminant = b * b - c, root = Math.Sqrt(Math.Max(0, discriminant));
+                parameters = discriminant < -1e-16 ? new double[0] : root == 0 ? new[] { -b } : new[] { -b - root, -b + root };
             }
             return parameters.Select(t => Evaluate(t).Point)
                 .Where(p => Math.Abs((p - circle.Frame.Origin).Magnitude - circle.Radius) <= Accuracy.LinearResolution);
