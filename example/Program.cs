@@ -15,7 +15,7 @@ static class Program
         var addIn = new Sheet2D_v25r1();
         addIn.Connect();
         addIn.Initialize();
-        Document.Create();
+        Window.Create(Document.Create().MainPart);
 
         foreach (var id in XDocument.Parse(addIn.GetCustomUI()).Descendants("button").Select(b => (string)b.Attribute("id")))
         {

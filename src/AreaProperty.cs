@@ -24,7 +24,7 @@ namespace SpaceClaim.Api.V22.Examples
         {
           // Area is pi times r squared. For example, a radius of 0.01 gives about 0.000314.
           var area = System.Math.PI * circle.Radius * circle.Radius;
-          return Window.ActiveWindow.Units.Length.Format(area);
+          return Window.ActiveWindow.Units.Area.Format(area);
         }
       }
 

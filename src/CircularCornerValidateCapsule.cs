@@ -5,6 +5,7 @@ using SpaceClaim.Api.V22.Modeler;
 using SpaceClaim.Api.V22.Unsupported;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using SpaceClaim.Api.V22.Geometry;
 
 using ApplicationUI = SpaceClaim.Api.V22.Application;
@@ -41,6 +42,8 @@ namespace SpaceClaim.Api.V22.Examples
         protected override void OnUpdate(Command command)
         {
             Window window = Window.ActiveWindow;
+            // The corner needs two selected curves.
+            command.IsEnabled = window != null && window.ActiveContext.Selection.Count(o => o is IDesignCurve) >= 2;
         }
 
         /// <summary>
@@ -74,10 +77,10 @@ namespace SpaceClaim.Api.V22.Examples
                 List<IDocObject> selects = new List<IDocObject>();
                 foreach (IDocObject iDocObject in selections)
                 {
-                    selects.Add(iDocObject);
+                    if (iDocObject is IDesignCurve) selects.Add(iDocObject);
                 }
-                // At least two objects must be selected. The first selected curve gives the colour
-                // copied onto every new curve.
+                // At least two curves must be selected, as OnUpdate makes sure. The first selected
+                // curve gives the colour copied onto every new curve.
                 IDesignCurve designCurveOne = selects[0] as IDesignCurve;
                 IDesignCurve designCurveTwo = selects[1] as IDesignCurve;
 
@@ -113,6 +116,8 @@ namespace SpaceClaim.Api.V22.Examples
                 {
                     dps.Add(dp);
                 }
+                // The new curves go on the first datum plane, or in the main part when it has none.
+                IDesignCurveParent curveParent = dps.Count > 0 ? (IDesignCurveParent)dps[0] : rootPart;
 
                 // Calculer le point extérieur du congé
                 ScriptEnvironment scriptEnvironment = ScriptEnvironment.GetOrCreate(false);
@@ -165,7 +170,7 @@ namespace SpaceClaim.Api.V22.Examples
                     arcsCongee.Add(cd_arc2);
                 }
 
-                IDesignCurve designCurveThree = DesignCurve.Create((IDesignCurveParent)dps[0], arcsCongee[0]);
+                IDesignCurve designCurveThree = DesignCurve.Create(curveParent, arcsCongee[0]);
                 designCurveThree.Master.SetColor(null, curveStyle);
 
                 // The arc's crossing with each trimmed curve gives the point where that curve is
@@ -199,22 +204,22 @@ namespace SpaceClaim.Api.V22.Examples
 
                 if (curve1_split.Length > curve2_split.Length)
                 {
-                    IDesignCurve designCurveFour = DesignCurve.Create((IDesignCurveParent)dps[0], curve1_split);
+                    IDesignCurve designCurveFour = DesignCurve.Create(curveParent, curve1_split);
                     designCurveFour.Master.SetColor(null, curveStyle);
                 }
                 if (curve1_split.Length < curve2_split.Length)
                 {
-                    IDesignCurve designCurveFive = DesignCurve.Create((IDesignCurveParent)dps[0], curve2_split);
+                    IDesignCurve designCurveFive = DesignCurve.Create(curveParent, curve2_split);
                     designCurveFive.Master.SetColor(null, curveStyle);
                 }
                 if (curve3_split.Length > curve4_split.Length)
                 {
-                    IDesignCurve designCurveSix = DesignCurve.Create((IDesignCurveParent)dps[0], curve3_split);
+                    IDesignCurve designCurveSix = DesignCurve.Create(curveParent, curve3_split);
                     designCurveSix.Master.SetColor(null, curveStyle);
                 }
                 if (curve3_split.Length < curve4_split.Length)
                 {
-                    IDesignCurve designCurveSeven = DesignCurve.Create((IDesignCurveParent)dps[0], curve4_split);
+                    IDesignCurve designCurveSeven = DesignCurve.Create(curveParent, curve4_split);
                     designCurveSeven.Master.SetColor(null, curveStyle);
                 }
 

@@ -94,23 +94,24 @@ namespace SpaceClaim.Api.V22.Examples
                 if (Properties.Settings.Default.comboBoxCutBendLength == Resources.Ratio)
                 {
                     // Double.Parse uses the current culture and throws on empty or malformed text.
-                    // For example, with a length of 0.1 and a ratio of 0.1, Evaluate is called at
-                    // 0.01 and 0.09.
+                    // The ratio is the share of the curve's parameter range cut at each end: with
+                    // 0.1, a line of length 0.1 is cut 0.01 from each end.
                     double Ratio = Double.Parse(Properties.Settings.Default.textBoxCutBendLength);
                     startPointTemp = curveExt.StartPoint;
                     endPointTemp = curveExt.EndPoint;
-                    pointA = curve.Evaluate(SelectedCurve.Shape.Length * Ratio).Point;
-                    pointB = curve.Evaluate(SelectedCurve.Shape.Length - SelectedCurve.Shape.Length * Ratio).Point;
+                    pointA = curve.Evaluate(curveExt.Bounds.Start + curveExt.Bounds.Span * Ratio).Point;
+                    pointB = curve.Evaluate(curveExt.Bounds.End - curveExt.Bounds.Span * Ratio).Point;
                 }
 
                 if(Properties.Settings.Default.comboBoxCutBendLength == Resources.Length)
                 {    
                     // The setting is in millimetres and is scaled to metres here: 5 becomes 0.005.
+                    // The length along the curve is turned into its share of the parameter range.
                     double Length = Double.Parse(Properties.Settings.Default.textBoxCutBendLength) * 0.001;
                 Interval TEMPINTERVAL = Interval.Create(curveExt.Bounds.Start, Length);
                 
-                    pointA = curve.Evaluate(Length).Point;
-                    pointB = curve.Evaluate(SelectedCurve.Shape.Length - Length).Point;
+                    pointA = curve.Evaluate(curveExt.Bounds.Start + curveExt.Bounds.Span * Length / curveExt.Length).Point;
+                    pointB = curve.Evaluate(curveExt.Bounds.End - curveExt.Bounds.Span * Length / curveExt.Length).Point;
                 }
                 // Segment A runs from the start to pointA and segment B from the end to pointB, so
                 // each one covers one end of the curve.

@@ -50,8 +50,9 @@ namespace SpaceClaim.Api.V22.Examples
       // shows a value.
       var circle = (Circle)designCurve.Shape.Geometry;
       var newRadius = length / 2;
-      // The circle is rebuilt on the original frame, so its centre and plane stay in place.
-      designCurve.Shape = CurveSegment.Create(Circle.Create(circle.Frame, newRadius));
+      // The circle is rebuilt on the original frame and bounds, so its centre, plane and the angles
+      // of an arc's ends stay in place.
+      designCurve.Shape = CurveSegment.Create(Circle.Create(circle.Frame, newRadius), designCurve.Shape.Bounds);
       return true;
     }
   }

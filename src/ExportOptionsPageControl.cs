@@ -145,6 +145,7 @@ namespace SpaceClaim.Api.V22.Examples
             // Cancelling keeps the current path.
             if (folderbrowserFolder.ShowDialog() == DialogResult.OK)
                 TextBoxPathFolder.Text = folderbrowserFolder.SelectedPath;
+            folderbrowserFolder.Dispose();
         }
 
         private void radioPathSpaceClaim_CheckedChanged(object sender, EventArgs e)

@@ -5,6 +5,7 @@ using SpaceClaim.Api.V22.Extensibility;
 using SpaceClaim.Api.V22.Geometry;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Cryptlex;
 
@@ -78,7 +79,8 @@ namespace SpaceClaim.Api.V22.Examples
             Window activeWindow = Window.ActiveWindow;
             Part part = activeWindow.Document.MainPart;
 
-            ICollection<IDocObject> curves = activeWindow.ActiveContext.Selection;
+            // Only the design curves of the selection are moved; anything else in it is passed over.
+            IEnumerable<DesignCurve> curves = activeWindow.ActiveContext.Selection.OfType<DesignCurve>();
 
             // Get the layer by name
             Layer layer = document.GetLayer(Resources.CalqueDecoupeText);
@@ -128,8 +130,6 @@ namespace SpaceClaim.Api.V22.Examples
             // time.
             if (layer != null)
             {
-                // Each selected object is cast to DesignCurve, so a non-curve in the selection
-                // throws here.
                 foreach (DesignCurve curve in curves)
                 {
                     // Clearing the curve's own color lets it display with the layer color.

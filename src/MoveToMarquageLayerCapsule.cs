@@ -5,6 +5,7 @@ using SpaceClaim.Api.V22.Extensibility;
 using SpaceClaim.Api.V22.Geometry;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Cryptlex;
 
@@ -75,7 +76,8 @@ namespace SpaceClaim.Api.V22.Examples
             Window activeWindow = Window.ActiveWindow;
             Part part = activeWindow.Document.MainPart;
 
-            ICollection<IDocObject> curves = activeWindow.ActiveContext.Selection;
+            // Only the design curves of the selection are moved; anything else in it is passed over.
+            IEnumerable<DesignCurve> curves = activeWindow.ActiveContext.Selection.OfType<DesignCurve>();
 
             // Get the layer by name
             Layer layer = document.GetLayer("Marquage");
@@ -124,8 +126,6 @@ namespace SpaceClaim.Api.V22.Examples
             // Also runs right after creation, assigning newly created layers a second time.
             if (layer != null)
             {
-                // Each selected object is cast to DesignCurve, so a non-curve in the selection
-                // throws here.
                 foreach (DesignCurve curve in curves)
                 {
                     curve.SetColor(null, new Color?());

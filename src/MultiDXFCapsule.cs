@@ -44,8 +44,8 @@ namespace SpaceClaim.Api.V22.Examples
         }
 
         /// <summary>
-        /// Enabled only with a genuine license or trial; licensing errors are swallowed and leave
-        /// the command disabled.
+        /// Enabled only with a genuine license or trial and an open window; licensing errors are
+        /// swallowed and leave the command disabled.
         /// </summary>
         protected override void OnUpdate(Command command)
         {
@@ -61,7 +61,8 @@ namespace SpaceClaim.Api.V22.Examples
                 // Non-short-circuit |: both checks always run, and either returning 0 enables.
                 if (licenseResult == 0 | trialResult == 0)
                 {
-                    command.IsEnabled = true;
+                    // The tool is set on the active window, so one must be open.
+                    command.IsEnabled = Window.ActiveWindow != null;
                     
                 }
             }
@@ -73,7 +74,7 @@ namespace SpaceClaim.Api.V22.Examples
         protected override void OnExecute(Command command, ExecutionContext context, Rectangle buttonRect)
         {
             Window window = Window.ActiveWindow;
-            // Replaces the active tool; a null active window would throw here.
+            // Replaces the active tool; OnUpdate enables the command only with an active window.
             window.SetTool(new MultiDXF());
         }
 

@@ -56,8 +56,8 @@ namespace SpaceClaim.Api.V22.Examples
             if (myCulture.ThreeLetterWindowsLanguageName == "ITA")
             { message = "Il file deve essere salvato per poter continuare"; }
 
-            // Both radio options read the same folder setting; when neither is set pathExport
-            // stays empty and the file path starts with a backslash.
+            // The folder and save-as options read the same folder setting; the file-path option
+            // writes beside the document, which must have been saved.
             if (Properties.Settings.Default.radioButtonPathFolder.Equals(true))
             {
                 pathExport = Properties.Settings.Default.TextBoxPathFolder;
@@ -107,6 +107,12 @@ namespace SpaceClaim.Api.V22.Examples
                         return;
                     }
                 }
+            }
+
+            if (Properties.Settings.Default.radioButtonPathSpaceClaim.Equals(true))
+            {
+                if (string.IsNullOrEmpty(docPath)) { MessageBox.Show(message); return; }
+                pathExport = System.IO.Path.GetDirectoryName(docPath);
             }
 
             string NomTextBox = NomTextBoxSheet2D_v25r1.Command.Text.ToString();
@@ -160,21 +166,19 @@ namespace SpaceClaim.Api.V22.Examples
                     // selection throw here.
                     foreach (IDesignCurve wall in curves)
                     {
-                        // Red marks a contour as already exported; hitting one stops the run, but
-                        // curves earlier in the loop have already been turned red.
+                        // Red marks a contour as already exported; hitting one stops the run
+                        // before any curve is marked.
                         if (wall.Master.GetColor(null) == Color.Red)
                         {
                             MessageBox.Show("Contour déjà fait");
                             return;
                         }
-                        else
-                        {
-                            // The color is set on the master curve, so every occurrence of it
-                            // shows as exported.
-                            wall.Master.SetColor(null, Color.Red);
-                        }
                         trimmedCurves.Add(wall.Shape);
                     }
+                    // The color is set on the master curve, so every occurrence of it shows as
+                    // exported.
+                    foreach (IDesignCurve wall in curves)
+                        wall.Master.SetColor(null, Color.Red);
 
 
                     {
@@ -188,6 +192,9 @@ namespace SpaceClaim.Api.V22.Examples
                                 var design = DesignCurve.Create(partDrawing, curve);
                                 objects.Add(design);
                             }
+                            // The drawing gets its own window, which becomes the active one for the
+                            // script and the export below.
+                            Window.Create(partDrawing);
                             // The copies must be selected because the script below moves the
                             // current selection.
                             Window.ActiveWindow.ActiveContext.Selection = objects;
@@ -207,8 +214,7 @@ namespace SpaceClaim.Api.V22.Examples
 
                             var note = Note.Create(datumPlane, Point, default(LocationPoint), 0.008, toolSketchCotation);
 
-                            // The export writes what the active window shows, which after
-                            // Document.Create is taken to be the new drawing.
+                            // The export writes what the active window shows: the drawing.
                             Window.ActiveWindow.Export(WindowExportFormat.Dxf, path);
 
                             // Closes the temporary drawing window once the file is written.

@@ -133,7 +133,8 @@ namespace SpaceClaim.Api.V22.Examples
                 }
                 // The target is the folder, a slash, and the first datum plane's name. For
                 // example, folder "out" and plane "Plate" give "out/Plate"; no extension is added
-                // here.
+                // here. With no datum plane, this branch exports nothing.
+                if (dats.Count == 0) { return; }
                 String slash = path_DXF + "/";
                 string name_dxf = dats[0].Name;
                 string nom_fichier = slash + name_dxf;
@@ -157,7 +158,8 @@ namespace SpaceClaim.Api.V22.Examples
             {
                 dats.Add(dat);
             }
-            string filename = dats[0].Name;
+            // Without a datum plane, the dialog offers no name.
+            string filename = dats.Count > 0 ? dats[0].Name : "";
             
             
             // These values are kept if the dialog is cancelled: a Bitmap format and a null file
@@ -249,7 +251,7 @@ namespace SpaceClaim.Api.V22.Examples
                 if (window != null)
                     return window.Scene.GetType().Name;
 
-                return DocType;
+                return null;
             }
         }
     }

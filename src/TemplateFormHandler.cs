@@ -44,7 +44,7 @@ namespace SpaceClaim.Api.V22.Examples
           if (firstForm == null)
             return null;
 
-          return new SheetMetalFormPreview(Path.GetFileNameWithoutExtension(templatePath), firstForm.Profile);
+          return new SheetMetalFormPreview(System.IO.Path.GetFileNameWithoutExtension(templatePath), firstForm.Profile);
         }
       }
 

@@ -61,14 +61,32 @@ namespace Sheet2D_v25r1.Tests
             Assert.Equal(new IDocObject[] { curve }, window.ActiveContext.Selection);
         }
 
+        [Fact]
+        public void Circular_corner_validate_is_enabled_by_two_selected_curves()
+        {
+            Host.Load();
+            var part = Window.ActiveWindow.Document.MainPart;
+            var validate = Command.GetCommand(CircularCornerValidateCapsule.CommandName);
+
+            Select(DesignBody.Create(part, "Body"), Line(part, P(0, 0), P(1, 0)));
+            validate.Update();
+            Assert.False(validate.IsEnabled);
+
+            Select(Line(part, P(0, 0), P(1, 0)), Line(part, P(0, 0), P(0, 1)));
+            validate.Update();
+            Assert.True(validate.IsEnabled);
+        }
+
         [Theory]
-        [InlineData("5", 0.0, 0.0, 0.05)]
-        [InlineData("4", 0.01, 0.02, 0.03)]
-        public void Circular_corner_validate_rounds_the_corner_of_two_lines(string diameter, double x, double y, double length)
+        [InlineData("5", 0.0, 0.0, 0.05, true)]
+        [InlineData("4", 0.01, 0.02, 0.03, false)]
+        public void Circular_corner_validate_rounds_the_corner_of_two_lines(string diameter, double x, double y, double length, bool onPlane)
         {
             Host.Load();
             var window = Window.ActiveWindow;
-            var plane = DatumPlane.Create(window.Document.MainPart, "Plate", Plane.PlaneXY);
+            var part = window.Document.MainPart;
+            // Without a datum plane, the corner is drawn in the main part.
+            var plane = onPlane ? (IDesignCurveParent)DatumPlane.Create(part, "Plate", Plane.PlaneXY) : part;
             var first = Line(plane, P(x + length, y), P(x, y));
             var second = Line(plane, P(x, y), P(x, y + length));
             first.SetColor(null, Color.Green);
@@ -78,7 +96,7 @@ namespace Sheet2D_v25r1.Tests
             Command.Execute(CircularCornerValidateCapsule.CommandName);
 
             double radius = double.Parse(diameter) / 2000;
-            var curves = plane.Curves.ToList();
+            var curves = plane.GetChildren<DesignCurve>().ToList();
             Assert.Equal(3, curves.Count);
             var arc = curves[0].Shape;
             var circle = Assert.IsType<Circle>(arc.Geometry);
@@ -103,7 +121,8 @@ namespace Sheet2D_v25r1.Tests
             Settings.Default.LayerColorCut = "Rosso";
             Settings.Default.LayerColorMarquage = "Blue";
 
-            Select(curve);
+            // What is not a curve is passed over.
+            Select(DesignBody.Create(document.MainPart, "Body"), curve);
             Command.Execute(MoveToCutLayerCapsule.CommandName);
             var cut = document.GetLayer(Resources.CalqueDecoupeText);
             Assert.Equal(Color.Red, cut.Color);
@@ -161,6 +180,26 @@ namespace Sheet2D_v25r1.Tests
             Assert.All(segments, s => Assert.Equal("Marquage", s.Layer.Name));
             Assert.Equal(Color.Green, segments[0].Layer.Color);
             Assert.Null(curve.Layer);
+        }
+
+        [Theory]
+        [InlineData("Length", "10", 0.1)]
+        [InlineData("Ratio", "0.1", 0.05 * Math.PI)]
+        public void Cut_bend_extremity_measures_an_arc_from_its_ends(string type, string value, double angle)
+        {
+            Host.Load();
+            var part = Window.ActiveWindow.Document.MainPart;
+            Func<double, Point> at = a => P(0.1 * Math.Cos(a), 0.1 * Math.Sin(a));
+            var arc = DesignCurve.Create(part, CurveSegment.Create(Circle.Create(Frame.World, 0.1), Interval.Create(Math.PI / 2, Math.PI)));
+            Settings.Default.comboBoxCutBendLength = type == "Length" ? Resources.Length : Resources.Ratio;
+            Settings.Default.textBoxCutBendLength = value;
+            Select(arc);
+
+            Command.Execute(CutBendExtremityCapsule.CommandName);
+
+            var segments = part.Curves.Where(c => c != arc).ToList();
+            AssertLine(segments[0], at(Math.PI / 2), at(Math.PI / 2 + angle));
+            AssertLine(segments[1], at(Math.PI), at(Math.PI - angle));
         }
 
         [Fact]

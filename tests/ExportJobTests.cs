@@ -10,6 +10,7 @@ using SpaceClaim.Api.V22.Examples.Properties;
 using SpaceClaim.Api.V22.Geometry;
 using Xunit;
 using Application = SpaceClaim.Api.V22.Application;
+using Path = System.IO.Path;
 using Point = SpaceClaim.Api.V22.Geometry.Point;
 
 namespace Sheet2D_v25r1.Tests
@@ -114,6 +115,20 @@ namespace Sheet2D_v25r1.Tests
         }
 
         [Fact]
+        public void Save_as_DXF_without_a_datum_plane_offers_no_name_and_writes_nothing_to_the_folder()
+        {
+            Line(Window.ActiveWindow.Document.MainPart, 0, 0, 0.1, 0);
+            Settings.Default.radioButtonPathFolder = true;
+            Settings.Default.TextBoxPathFolder = folder;
+            Command.Execute(SaveAsDXFCapsule.CommandName);
+            Assert.Empty(Directory.GetFiles(folder));
+
+            Settings.Default.radioButtonPathFolder = false;
+            Settings.Default.radioButtonSaveAs = true;
+            Assert.Equal("", Host.WithOpenForm(() => Command.Execute(SaveAsDXFCapsule.CommandName), dialog => Host.FileNameBox(dialog).Text));
+        }
+
+        [Fact]
         public void Multi_DXF_sets_its_tool()
         {
             var window = Window.ActiveWindow;
@@ -191,11 +206,28 @@ namespace Sheet2D_v25r1.Tests
             Assert.Equal("", File.ReadAllText(Path.Combine(folder, "P2.dxf")));
 
             SetMultiDXF("P3", 1, 0, 0);
-            ((DesignCurve)curves[0]).SetColor(null, Color.Red);
+            ((DesignCurve)curves[1]).SetColor(null, Color.Red);
             Assert.Equal("Contour déjà fait", run());
             Assert.False(File.Exists(Path.Combine(folder, "P3.dxf")));
-            while (Window.ActiveWindow != first)
-                Window.ActiveWindow.Close();
+            Assert.Null(((DesignCurve)curves[0]).GetColor(null));
+            Assert.Same(first, Window.ActiveWindow);
+        }
+
+        [Fact]
+        public void Multi_DXF_validate_writes_beside_the_document_once_it_is_saved()
+        {
+            var document = Window.ActiveWindow.Document;
+            var plane = PlateWithSquare();
+            Settings.Default.radioButtonPathSpaceClaim = true;
+            SetMultiDXF("P4", 1, 0, 0);
+            Window.ActiveWindow.ActiveContext.Selection = plane.Curves.Cast<IDocObject>().ToList();
+
+            Assert.Equal("File must be saved to continue",
+                Host.WithOpenForm(() => Command.Execute(MultiDXFValidateCapsule.CommandName), Host.Message));
+            document.SaveAs(Path.Combine(folder, "part.scdoc"));
+            Command.Execute(MultiDXFValidateCapsule.CommandName);
+
+            Assert.Equal(new[] { "LINE", "LINE", "MTEXT" }, Entities(Path.Combine(folder, "P4.dxf")));
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace Sheet2D_v25r1.Tests
                 addIn.Connect();
                 addIn.Initialize();
             }
-            Document.Create();
+            Window.Create(Document.Create().MainPart);
             return addIn;
         }
 

@@ -9,6 +9,7 @@ using SpaceClaim.Api.V22.Extensibility;
 using SpaceClaim.Api.V22.Geometry;
 using Xunit;
 using Application = SpaceClaim.Api.V22.Application;
+using Path = System.IO.Path;
 using Point = SpaceClaim.Api.V22.Geometry.Point;
 
 namespace Sheet2D_v25r1.Tests
@@ -153,7 +154,7 @@ namespace Sheet2D_v25r1.Tests
             var area = Application.PropertyDisplays.OfType<AreaProperty>().Last();
 
             Assert.Equal("10 mm", diameter.GetValue(circle));
-            Assert.Equal(Window.ActiveWindow.Units.Length.Format(Math.PI * 0.005 * 0.005), area.GetValue(circle));
+            Assert.Equal(Window.ActiveWindow.Units.Area.Format(Math.PI * 0.005 * 0.005), area.GetValue(circle));
             Assert.Null(diameter.GetValue(line));
             Assert.Null(area.GetValue(line));
 
@@ -161,6 +162,11 @@ namespace Sheet2D_v25r1.Tests
             var rebuilt = (Circle)circle.Shape.Geometry;
             Assert.Equal(0.01, rebuilt.Radius, 12);
             Assert.Same(frame, rebuilt.Frame);
+
+            // An arc keeps its ends' angles.
+            var arc = DesignCurve.Create(part, CurveSegment.Create(Circle.Create(frame, 0.005), Interval.Create(0, Math.PI / 2)));
+            Assert.True(diameter.SetValue(arc, "20"));
+            Assert.Equal(Math.PI / 2, arc.Shape.Bounds.End, 12);
         }
 
         [Theory]
@@ -200,7 +206,6 @@ namespace Sheet2D_v25r1.Tests
             string path = Path.Combine(Path.GetTempPath(), "louver-" + Guid.NewGuid().ToString("N") + ".scdoc");
             File.WriteAllText(path, "");
             template.SaveAs(path);
-            Window.ActiveWindow.Close();
             var handler = Application.SheetMetalFormHandlers.OfType<TemplateFormHandler>().Last();
 
             SheetMetalFormPreview preview = null;

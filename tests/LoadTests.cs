@@ -48,7 +48,7 @@ namespace Sheet2D_v25r1.Tests
                 Assert.False(command.IsEnabled, id);
             }
             string[] open = { "Sheet2D_v25r1.activation", "Sheet2D_v25r1.Export", "Sheet2D_v25r1.MultiDXFValidate" };
-            foreach (string id in open.Concat(new[] { "Sheet2D_v25r1.CircularCornerValidate" }))
+            foreach (string id in open)
             {
                 Command.GetCommand(id).Update();
                 Assert.True(Command.GetCommand(id).IsEnabled, id);
@@ -60,7 +60,7 @@ namespace Sheet2D_v25r1.Tests
                 Command.GetCommand(id).Update();
                 Assert.False(Command.GetCommand(id).IsEnabled, id);
             }
-            Document.Create();
+            Window.Create(Document.Create().MainPart);
         }
 
         [Fact]

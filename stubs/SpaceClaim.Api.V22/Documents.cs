@@ -88,12 +88,11 @@ namespace SpaceClaim.Api.V22
         public IDictionary<string, CustomProperty> CustomProperties { get; private set; }
         public List<Layer> Layers { get; private set; }
 
-        /// <summary>A new document, shown in a new window that becomes the active one.</summary>
+        /// <summary>A new document, shown in no window until one is created for it.</summary>
         public static Document Create()
         {
             var document = new Document();
             documents.Add(document);
-            Window.Open(document);
             return document;
         }
 
@@ -262,6 +261,15 @@ namespace SpaceClaim.Api.V22
         public ICollection<IDocObject> Selection { get; set; }
     }
 
+    /// <summary>Areas are kept in square metres and shown in square millimetres.</summary>
+    public class AreaUnit
+    {
+        public string Format(double area)
+        {
+            return (area * 1e6).ToString("0.######", CultureInfo.CurrentCulture) + " mm²";
+        }
+    }
+
     /// <summary>Lengths are kept in metres and shown in millimetres.</summary>
     public class LengthUnit
     {
@@ -286,9 +294,11 @@ namespace SpaceClaim.Api.V22
         public WindowUnits()
         {
             Length = new LengthUnit();
+            Area = new AreaUnit();
         }
 
         public LengthUnit Length { get; private set; }
+        public AreaUnit Area { get; private set; }
     }
 
     public class Window
@@ -313,9 +323,12 @@ namespace SpaceClaim.Api.V22
         public InteractionMode InteractionMode { get; set; }
         public ViewProjection Projection { get; private set; }
 
-        internal static void Open(Document document)
+        /// <summary>A new window showing the scene's document; it becomes the active one.</summary>
+        public static Window Create(Part scene)
         {
-            windows.Add(new Window(document));
+            var window = new Window(scene.Document);
+            windows.Add(window);
+            return window;
         }
 
         /// <summary>Closes the window; the one shown before it becomes active again.</summary>

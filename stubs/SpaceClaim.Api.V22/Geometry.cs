@@ -336,6 +336,12 @@ namespace SpaceClaim.Api.V22.Geometry
             return new CurveSegment(Line.Create(start, v.Direction), Interval.Create(0, v.Magnitude));
         }
 
+        /// <summary>The part of the curve within the bounds.</summary>
+        public static CurveSegment Create(Curve curve, Interval bounds)
+        {
+            return new CurveSegment(curve, bounds);
+        }
+
         /// <summary>A whole circle.</summary>
         public static CurveSegment Create(Curve curve)
         {
@@ -426,16 +432,9 @@ namespace SpaceClaim.Api.V22.Geometry
     public class Rectangle2D { }
     public class Point2D { }
     public class Vector2D { }
+    public class Path { }
 }
 
-namespace SpaceClaim.Api.V22.Geometry.Path
-{
-    /// <summary>
-    /// The add-in's using aliases name SpaceClaim.Api.V22.Geometry.Path and never use it; as a
-    /// namespace it stays out of the files that import Geometry, so their Path is System.IO's.
-    /// </summary>
-    public class Unused { }
-}
 
 namespace SpaceClaim.Api.V22.Modeler
 {
