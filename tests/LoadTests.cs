@@ -60,7 +60,7 @@ namespace Sheet2D_v25r1.Tests
                 Command.GetCommand(id).Update();
                 Assert.False(Command.GetCommand(id).IsEnabled, id);
             }
-            Window.Create(Document.Create().MainPart);
+            Host.Load();
         }
 
         [Fact]
